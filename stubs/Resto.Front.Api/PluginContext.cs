@@ -4,6 +4,13 @@ using System;
 
 namespace Resto.Front.Api
 {
+    /// <summary>
+    /// The host creates the plugin's class through its parameterless constructor and disposes it on unload.
+    /// </summary>
+    public interface IFrontPlugin : IDisposable
+    {
+    }
+
     public static class PluginContext
     {
         public static PluginLog Log { get; } = new PluginLog();
@@ -30,6 +37,19 @@ namespace Resto.Front.Api
         {
             Error(message);
             Console.WriteLine(exception.ToString());
+        }
+    }
+}
+
+namespace Resto.Front.Api.Attributes
+{
+    /// <summary>
+    /// The host checks this module id against the terminal's licence; this stand-in checks nothing.
+    /// </summary>
+    public sealed class PluginLicenseModuleIdAttribute : Attribute
+    {
+        public PluginLicenseModuleIdAttribute(int moduleId)
+        {
         }
     }
 }

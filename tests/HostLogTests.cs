@@ -6,7 +6,7 @@ using Xunit;
 
 namespace Plugin.Extension.Tests
 {
-    public class IikoSinkTests
+    public class HostLogTests
     {
         private static string HostLog(Action action)
         {
@@ -57,6 +57,21 @@ namespace Plugin.Extension.Tests
             var output = HostLog(() => logger.Information("{Value}", 1.5));
 
             Assert.Equal(Lines("INFO 1,5"), output);
+        }
+
+        [Fact]
+        public void PluginStartsLogsAndStops()
+        {
+            var output = HostLog(() =>
+            {
+                using (new IxtanoPlugin())
+                {
+                    Log.Debug("working");
+                }
+            });
+
+            Assert.Equal(Lines("INFO IxtanoPlugin 0.6.2.2 (dev) started", "WARN working", "INFO IxtanoPlugin stopped"),
+                output);
         }
     }
 }
