@@ -4,9 +4,6 @@ using System;
 
 namespace Resto.Front.Api
 {
-    /// <summary>
-    /// The host creates the plugin's class through its parameterless constructor and disposes it on unload.
-    /// </summary>
     public interface IFrontPlugin : IDisposable
     {
     }
