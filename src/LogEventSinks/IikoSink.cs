@@ -15,15 +15,15 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Only Error and Information keep their level in the host log. Verbose, Debug, Warning and
-        /// Fatal all fall through to Warn.
+        /// Only Error and Information keep their level in the host log; Fatal with an exception is an
+        /// Error. Verbose, Debug, Warning and plain Fatal fall through to Warn.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             var message = logEvent.RenderMessage(_formatProvider);
             // This check must stay ahead of the plain Error branch, or the exception would be
             // dropped from the host log entry.
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
                 return;
