@@ -14,9 +14,7 @@ namespace Plugin.Extension
         public static LoggerConfiguration IikoSink(this LoggerSinkConfiguration loggerConfiguration,
             IFormatProvider formatProvider = null)
         {
-            var seriLogLoggerConfigurationIikoSink =
-                loggerConfiguration.Sink(new IikoSink(formatProvider));
-            return seriLogLoggerConfigurationIikoSink;
+            return loggerConfiguration.Sink(new IikoSink(formatProvider));
         }
     }
 }
